@@ -1,0 +1,18 @@
+namespace CallaLor.MsxE.Soap.Generated {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="MFIncCounterDisableAndReleaseFrequencyMeasuremen" +
+        "t", WrapperNamespace="http://tempuri.org/MSXE17xx.xsd", IsWrapped=true)]
+    public partial class MFIncCounterDisableAndReleaseFrequencyMeasurementRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public ulong ulMFModuleIndex;
+        
+        public MFIncCounterDisableAndReleaseFrequencyMeasurementRequest() {
+        }
+        
+        public MFIncCounterDisableAndReleaseFrequencyMeasurementRequest(ulong ulMFModuleIndex) {
+            this.ulMFModuleIndex = ulMFModuleIndex;
+        }
+    }
+}
