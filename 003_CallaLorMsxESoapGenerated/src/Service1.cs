@@ -1,5 +1,4 @@
 namespace CallaLor.MsxE.Soap.Generated {
-    using CallaLor.MsxE.Soap.Generated.MSXEService;
     using System.Diagnostics;
     using System.ServiceModel;
     using System.ServiceModel.Channels;
@@ -280,7 +279,7 @@ namespace CallaLor.MsxE.Soap.Generated {
     public partial class MFPWMGetConfigurationResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
-        public CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse;
+        public CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         public ulong ulInitialised;
@@ -325,7 +324,7 @@ namespace CallaLor.MsxE.Soap.Generated {
         }
         
         public MFPWMGetConfigurationResponse(
-            CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse,
+            CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse,
             ulong ulInitialised,
             ulong ulTimeBase,
             ulong ulLowTime,
@@ -382,7 +381,7 @@ namespace CallaLor.MsxE.Soap.Generated {
     public partial class MFPWMGetStateResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
-        public CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse;
+        public CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         public ulong ulInitialised;
@@ -415,7 +414,7 @@ namespace CallaLor.MsxE.Soap.Generated {
         }
         
         public MFPWMGetStateResponse(
-            CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse,
+            CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse,
             ulong ulInitialised,
             ulong ulEnabled,
             ulong ulProgress,
@@ -453,7 +452,7 @@ namespace CallaLor.MsxE.Soap.Generated {
     public partial class MFIncCounterGetNumberResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
-        public CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse;
+        public CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         public ulong ulNumberOfCounter;
@@ -461,7 +460,7 @@ namespace CallaLor.MsxE.Soap.Generated {
         public MFIncCounterGetNumberResponse() {
         }
         
-        public MFIncCounterGetNumberResponse(CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse, ulong ulNumberOfCounter) {
+        public MFIncCounterGetNumberResponse(CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse, ulong ulNumberOfCounter) {
             this.sResponse = sResponse;
             this.ulNumberOfCounter = ulNumberOfCounter;
         }
@@ -552,7 +551,7 @@ namespace CallaLor.MsxE.Soap.Generated {
     public partial class MFIncCounterRead32BitValueResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
-        public CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse;
+        public CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         public ulong ulValue;
@@ -567,7 +566,7 @@ namespace CallaLor.MsxE.Soap.Generated {
         }
         
         public MFIncCounterRead32BitValueResponse(
-            CallaLor.MsxE.Soap.Generated.MSXEService.DefaultResponse2 sResponse,
+            CallaLor.MsxE.Soap.Generated.DefaultResponse2 sResponse,
             ulong ulValue,
             ulong ulTimeStampLow,
             ulong ulTimeStampHigh) {
