@@ -24,7 +24,7 @@ public sealed class Device : IAsyncDisposable
     public Digital Digital { get; }
     public CounterTimer CounterTimer { get; }
     public Communication Communication { get; }
-    public System System { get; }
+    public DeviceSystem System { get; }
 
     private Device(MsxeCommonSoapClient common, Msxe370xSoapClient? msxe370x, Msxe17xxSoapClient? msxe17xx,
         Msxe1516SoapClient? msxe1516, Msxe301xSoapClient? msxe301x, string endpoint)
@@ -39,7 +39,7 @@ public sealed class Device : IAsyncDisposable
         Digital = new Digital(common, msxe17xx, msxe1516, () => Capabilities);
         CounterTimer = new CounterTimer(msxe17xx, () => Capabilities);
         Communication = new Communication(common);
-        System = new System(common, msxe17xx, () => Capabilities);
+        System = new DeviceSystem(common, msxe17xx, () => Capabilities);
     }
 
     /// Builds a device over the supplied per-module SOAP clients without opening a live link; the test seam for the capability gate and disposal. Each feature client is optional: a non-null one backs its feature, and a null one leaves the matching surface unsupported.

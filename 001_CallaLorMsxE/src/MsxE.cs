@@ -15,6 +15,14 @@ public sealed record CounterSnapshot(CounterValue[] Counters);
 
 public sealed record DigitalIoSnapshot(uint AllChannels, int ChannelCount, uint ShortCircuitStatus);
 
+/// <summary>
+/// Transducer values as read; EngineeringValues is null when no conversion was configured.
+/// </summary>
+public sealed record TransducerSnapshot(ulong[] Values, double[]? EngineeringValues);
+
+/// <summary>The watchdog status word and value, with its running (bit 0) and run-down (bit 1) flags.</summary>
+public sealed record WatchdogSnapshot(uint Status, uint Value, bool IsRunning, bool HasRunDown);
+
 public readonly record struct ChannelCalibration(int Channel, double Sensitivity, double Range);
 
 /// <summary>

@@ -7,7 +7,7 @@ namespace CallaLor.MsxE;
 /// Parses fixed-size sequence frames: an optional timestamp, an optional sequence counter,
 /// then one sample per channel as 32-bit words, 16-bit samples or device floats.
 /// </summary>
-public sealed class SequenceFrameParser
+public sealed class SequenceFrameParser : IFrameParser<AnalogFrame>
 {
     private const int WordSize = 4;
     private const int NarrowSampleSize = 2;

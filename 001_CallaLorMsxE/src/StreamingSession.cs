@@ -41,7 +41,8 @@ public sealed class StreamingSession : IAsyncDisposable
         _stream = stream;
         _options = options;
         _channelCount = channelCount;
-        _parser = new TransducerFrameParser(channelCount, options.DataFormat);
+        // The device sends only the channels in the mask (all channels when it is empty).
+        _parser = new TransducerFrameParser(options.ChannelMask != 0 ? System.Numerics.BitOperations.PopCount(options.ChannelMask) : channelCount, options.DataFormat);
         _channel = Channel.CreateBounded<TransducerFrame>(new BoundedChannelOptions(options.BufferCapacityFrames)
         {
             FullMode = BoundedChannelFullMode.DropOldest, // back-pressure: drop the oldest buffered frame rather than stalling the network pump

@@ -35,7 +35,7 @@ public sealed class MsxeException : Exception
     public MsxeException(
         string message,
         int returnValue,
-        int sysErrno,
+        int sysErrno = 0,
         bool isConnectionFailure = false,
         Exception? inner = null,
         bool isFeatureAvailable = true)
