@@ -9,12 +9,6 @@ namespace CallaLor.MsxE.Tests;
 
 public class CommonJobsTests
 {
-    private static async Task<(StandIn Module, Device Device)> OpenAsync(string model = "MSX-E1701")
-    {
-        var module = StandIn.Start(model);
-        return (module, await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint));
-    }
-
     [Theory]
     [InlineData("MSX-E1701", MsxeDeviceModel.Msxe1701)]
     [InlineData("MSX-E1516", MsxeDeviceModel.Msxe1516)]
@@ -44,9 +38,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Identity_LooksUpSubsystemsAndRunsMaintenance()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var identity = device.System.Identity;
         Assert.Equal("MSX-E1701", await identity.GetModuleTypeAsync());
         Assert.Contains("127.0.0.1", await identity.GetClientConnectionsAsync());
@@ -66,9 +59,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Network_HostnameRoundTripsAndLinksReport()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         await device.Communication.Network.SetHostnameAsync("line-7");
         Assert.Equal("line-7", await device.Communication.Network.GetHostnameAsync());
         var links = await device.Communication.Network.GetEthernetLinksStatesAsync();
@@ -78,9 +70,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Clock_TimeRoundTrips_UptimeGrows_ClocksCopy()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var clock = device.System.Clock;
         const ulong time = 0x1_0000_0002;
         await clock.SetTimeAsync(time & 0xFFFFFFFF, time >> 32);
@@ -98,9 +89,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Temperature_StatusFollowsWarningLevels()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var temperature = device.System.Temperature;
         var reading = await temperature.GetModuleTemperatureValueAndStatusAsync(0);
         Assert.Equal(0u, reading.Status);
@@ -113,9 +103,8 @@ public class CommonJobsTests
     [Fact]
     public async Task AutoConfig_FilesRoundTrip_AndStartAppliesTheFile()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var autoConfig = device.System.AutoConfig;
         await Assert.ThrowsAsync<MsxeException>(() => autoConfig.StartAutoConfigurationAsync());
         var file = Encoding.ASCII.GetBytes("channel0=pt100\nchannel1=lvdt\n");
@@ -134,9 +123,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Auth_CustomerIdChecksWithKey_LoginChangeNeedsPreviousLogin()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var auth = device.System.Auth;
         await Assert.ThrowsAsync<MsxeException>(() => auth.TestCustomerIDAsync());
         byte[] key = [0x5A, 0xC3, 0x17];
@@ -154,9 +142,8 @@ public class CommonJobsTests
     [Fact]
     public async Task Sync_TimerAndMasterShowInStatus_FilterChannelsChecked()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var sync = device.Communication.Sync;
         await sync.SetToMasterAsync(1, 0, 0);
         await sync.InitAndStartSynchroTimerAsync(1, 100, 0, 0, 0, 0, 0, 0);
@@ -173,9 +160,8 @@ public class CommonJobsTests
     [Fact]
     public async Task HardwareTrigger_FilterTimeKept_GateOnlyOnMultiFunctionModules()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var trigger = device.Digital.HardwareTrigger;
         await trigger.SetHardwareTriggerFilterTimeAsync(250, 0);
         Assert.Equal(250u, await trigger.GetHardwareTriggerFilterTimeAsync(0));
@@ -183,9 +169,8 @@ public class CommonJobsTests
         await trigger.MFCommonEnableDisableTriggerGateAsync(1);
         Assert.Equal(1u, await trigger.GetHardwareTriggerStateAsync(0));
 
-        var (module3701, device3701) = await OpenAsync("MSX-E3701");
-        using var ___ = module3701;
-        await using var ____ = device3701;
+        using var module3701 = StandIn.Start("MSX-E3701");
+        await using var device3701 = await DeviceDiscovery.GetDeviceFromIdAsync(module3701.Endpoint);
         var ex = await Assert.ThrowsAsync<MsxeException>(() => device3701.Digital.HardwareTrigger.MFCommonEnableDisableTriggerGateAsync(1));
         Assert.False(ex.IsFeatureAvailable);
     }

@@ -10,18 +10,11 @@ namespace CallaLor.MsxE.Tests;
 /// </summary>
 public class Msxe1516JobsTests
 {
-    private static async Task<(StandIn Module, Device Device)> OpenAsync()
-    {
-        var module = StandIn.Start("MSX-E1516");
-        return (module, await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint));
-    }
-
     [Fact]
     public async Task DigitalIo_PortsReadBackOutputsAndReflectInitAndRelease()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var io = device.Digital.IO;
         Assert.Equal(16u, await io.DigitalIOGetNumberAsync());
 
@@ -55,9 +48,8 @@ public class Msxe1516JobsTests
     [Fact]
     public async Task IoWatchdog_RunsThenRunsDownAndReleases()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var watchdog = device.Digital.IoWatchdog;
 
         await watchdog.IOWatchdogInitAndStartAsync(TimebaseUnits.Milliseconds, 300);
@@ -75,9 +67,8 @@ public class Msxe1516JobsTests
     [Fact]
     public async Task DigitalEvents_EnableWithAndWithoutTimestampsAndDisable()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var events = device.Digital.Events;
 
         // An all-zero mask is refused before any call: nothing is enabled on the module.
@@ -100,9 +91,8 @@ public class Msxe1516JobsTests
     [InlineData(false, DigitalEventLogic.Inverted, 0b11u)] // inverted: input 1 falls, with input 0
     public async Task EventStream_YieldsTheSelectedEdgesAndStopDisablesTheInterrupt(bool timestamps, DigitalEventLogic logic, uint lowStatus)
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         await device.Digital.Events.SetInterruptLogicForPortAsync(logic);
         await device.Digital.Events.SetEventConditionForOneInputAsync(1, DigitalEventCondition.RisingEdge);
         var session = device.CreateDigitalEventStreamingSession(
@@ -128,9 +118,8 @@ public class Msxe1516JobsTests
     [Fact]
     public async Task SynchroLatch_InitAndEnableIsReflectedAndBothReleasesRelease()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var latch = device.Digital.SynchroLatch;
 
         await latch.InitAndEnableAsync(withTimestamp: true);
@@ -148,9 +137,8 @@ public class Msxe1516JobsTests
     [Fact]
     public async Task ReadStatus_ReportsInputsShortCircuitAndWatchdogWithoutCounters()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         await device.Digital.IO.DigitalIOInitPortConfigurationAsync(1, PortDirection.Output);
         await device.Digital.IO.WriteSingleDigitalOutputAsync(15, true); // overload: input 15 is low
         await device.Digital.IoWatchdog.IOWatchdogInitAndStartAsync(TimebaseUnits.Seconds, 10);
@@ -166,9 +154,8 @@ public class Msxe1516JobsTests
     [Fact]
     public async Task OtherStreamingSessions_AreNotAvailable()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E1516");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var options = new StreamingOptions { StreamPort = module.DataPort };
         Action[] creates =
         [

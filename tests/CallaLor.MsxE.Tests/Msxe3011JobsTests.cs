@@ -7,12 +7,6 @@ namespace CallaLor.MsxE.Tests;
 /// <summary>The MSX-E3011 jobs against the stand-in (channels 0–11 voltage inputs, 12–15 current inputs).</summary>
 public class Msxe3011JobsTests
 {
-    private static async Task<(StandIn Module, Device Device)> OpenAsync()
-    {
-        var module = StandIn.Start("MSX-E3011");
-        return (module, await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint));
-    }
-
     /// <summary>The stand-in's inputs carry half the full scale times sin(t + channel), t the module time in seconds.</summary>
     private static double Expected(int channel, double fullScale, ulong seconds, uint microseconds)
         => fullScale * 0.5 * Math.Sin(seconds + microseconds / 1e6 + channel);
@@ -35,9 +29,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task Configuration_ChannelTypes_AndMeasureConfigurationOfLastAcquisition()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var configuration = device.Analog.Configuration;
 
         var types = await configuration.GetChannelTypesAsync();
@@ -65,9 +58,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task AutoRefresh_ReadsArmedChannelsScaledByGainAndWiring_TimestampAndCounterRise()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var autoRefresh = device.Analog.AutoRefresh;
 
         await autoRefresh.StartAsync(new AutoRefreshOptions
@@ -94,9 +86,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task AutoRefresh_RefusesBadOptionsBeforeAnyCall_AndReadBeforeStart()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var autoRefresh = device.Analog.AutoRefresh;
 
         AutoRefreshOptions[] refused =
@@ -113,9 +104,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task AutoRefreshStreaming_SendsFloatsOfArmedChannelsWithTimestamps_StopStopsTheAcquisition()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
 
         var session = device.CreateAutoRefreshStreamingSession(
             new AutoRefreshOptions { Channels = [1, 14], IncludeTimestamp = true, UseDeviceFloat = true },
@@ -136,9 +126,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task SequenceStreaming_OneNarrowSamplePerLineupEntry_WithCounter_StopStopsTheSequence()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
 
         var session = device.CreateSequenceStreamingSession(
             new SequenceOptions { Channels = [4, 4, 12], SequenceCount = 0, IncludeTimestamp = true, IncludeSequenceCounter = true, UseNarrowSamples = true },
@@ -166,9 +155,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task Sequence_RefusesLongLineupAndFloatWithNarrowSamplesBeforeAnyCall()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
 
         await Assert.ThrowsAsync<ArgumentOutOfRangeException>(() =>
             device.Analog.Sequence.StartAsync(new SequenceOptions { Channels = Enumerable.Repeat(3, 17).ToArray() }));
@@ -180,9 +168,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task InputCalibration_PhasesAdvanceToFinished_BreakReturnsToIdle()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var calibration = device.Analog.InputCalibration;
 
         await calibration.CalibrationStartAsync(1, 0, 0.015);
@@ -206,9 +193,8 @@ public class Msxe3011JobsTests
     [InlineData(0ul, 1ul, 6.0, Msxe301xCalibrationStartError.ValueSelection)]
     public async Task InputCalibration_RefusedStart_IsNamedByDecodeStartError(ulong mode, ulong gain, double value, Msxe301xCalibrationStartError expected)
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
 
         var error = await Assert.ThrowsAsync<MsxeException>(() => device.Analog.InputCalibration.CalibrationStartAsync(mode, gain, value));
         Assert.Equal(expected, AnalogInputCalibration.DecodeStartError(error.ReturnValue));
@@ -217,9 +203,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task StatusPolling_AllSixteenChannelsByDefault_OrTheChosenOnes_DisposeStopsAutoRefresh()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
 
         var status = await device.ReadStatusAsync();
         Assert.Equal(Enumerable.Range(0, 16), status.AnalogInput!.Channels);
@@ -240,9 +225,8 @@ public class Msxe3011JobsTests
     [Fact]
     public async Task TransducerDigitalEventAndCounterStreaming_AreNotAvailable()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3011");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var options = new StreamingOptions { StreamPort = module.DataPort };
 
         Assert.False(Assert.Throws<MsxeException>(() => device.CreateStreamingSession(options)).IsFeatureAvailable);

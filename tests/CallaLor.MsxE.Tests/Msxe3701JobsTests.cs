@@ -6,12 +6,6 @@ namespace CallaLor.MsxE.Tests;
 
 public class Msxe3701JobsTests
 {
-    private static async Task<(StandIn Module, Device Device)> OpenAsync()
-    {
-        var module = StandIn.Start("MSX-E3701");
-        return (module, await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint));
-    }
-
     private static async Task AssertCode(int code, Func<Task> call)
         => Assert.Equal(code, (await Assert.ThrowsAsync<MsxeException>(call)).ReturnValue);
 
@@ -20,9 +14,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task TransducerTypes_AndAutoRefresh_ReadTheArmedChannels()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var transducer = device.Analog.Transducer;
 
         var types = await transducer.TransducerGetNbrOfTypeAsync();
@@ -46,9 +39,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task MinMax_Compare_AndConnectionTests_AnswerFromTheirState()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var transducer = device.Analog.Transducer;
         var selection = (await transducer.TransducerGetTypeInformationAsync(0)).SelectionIndex;
 
@@ -84,9 +76,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task Streaming_PartialMask_CarriesOnlyThoseChannels_CounterRises_StopReleases()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var options = new StreamingOptions
         {
             ChannelMask = 0b1010, // channels 1 and 3
@@ -121,9 +112,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task TransducerDatabase_KeepsAddedEntries_UnknownIndexIsRefused()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var db = device.Analog.TransducerDatabase;
 
         await db.DataBaseAddTransducerAsync(3, "Probe A", 1, 5000, 1000, 1.0, 73.5, 2.0);
@@ -143,9 +133,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task Calibration_StepsThroughItsStates_AndGetStateDecodesEach()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var calibration = device.Analog.Calibration;
         await device.Analog.TransducerDatabase.DataBaseAddTransducerAsync(0, "Probe A", 1, 5000, 1000, 1.0, 73.5, 2.0);
 
@@ -176,9 +165,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task StatusPolling_ReadsAutoRefreshValues_ConvertsWhenAsked_DisposeStopsAutoRefresh()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var transducer = device.Analog.Transducer;
 
         var status = await device.ReadStatusAsync();
@@ -214,9 +202,8 @@ public class Msxe3701JobsTests
     [Fact]
     public async Task OtherStreamingSessions_AreNotAvailable()
     {
-        var (module, device) = await OpenAsync();
-        using var _ = module;
-        await using var __ = device;
+        using var module = StandIn.Start("MSX-E3701");
+        await using var device = await DeviceDiscovery.GetDeviceFromIdAsync(module.Endpoint);
         var streaming = new StreamingOptions { StreamPort = module.DataPort };
 
         Assert.All(new Action[]
