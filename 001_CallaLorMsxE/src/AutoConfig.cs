@@ -2,7 +2,7 @@ using CallaLor.MsxE.Soap;
 
 namespace CallaLor.MsxE;
 
-/// <summary>Automatic transducer configuration, reachable as <c>Device.AutoConfig</c>.</summary>
+/// <summary>Automatic transducer configuration, reachable as <c>Device.System.AutoConfig</c>.</summary>
 public sealed class AutoConfig
 {
     /// <summary>

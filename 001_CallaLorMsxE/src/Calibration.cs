@@ -2,7 +2,7 @@ using CallaLor.MsxE.Soap;
 
 namespace CallaLor.MsxE;
 
-/// <summary>Transducer calibration, reachable as <c>Device.Calibration</c>.</summary>
+/// <summary>Transducer calibration, reachable as <c>Device.Analog.Calibration</c>.</summary>
 public sealed class Calibration
 {
     /// <summary>

@@ -2,7 +2,7 @@ using CallaLor.MsxE.Soap;
 
 namespace CallaLor.MsxE;
 
-/// <summary>MSXE time management, reachable as <c>Device.Clock</c>.</summary>
+/// <summary>MSXE time management, reachable as <c>Device.System.Clock</c>.</summary>
 public sealed class Clock
 {
     /// <summary>

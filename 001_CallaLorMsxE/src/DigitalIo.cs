@@ -10,7 +10,7 @@ namespace CallaLor.MsxE;
 /// the short-circuit detection operations are of the MSX-E 1616 only (section 4.6). All of
 /// those are exposed here and raise
 /// <see cref="MsxeException.FeatureNotAvailable(string,string)"/> on other devices. Reached as
-/// <c>Device.Digital</c>.
+/// <c>Device.Digital.IO</c>.
 /// </summary>
 public sealed class DigitalIo
 {
