@@ -18,7 +18,7 @@ internal sealed class Port1516 : IEventSource
     private ulong _initialisedPorts, _outputPorts; // bit = port
     private uint _outputs, _overloads;             // bit = channel
     private ulong _filterTime;
-    private (ulong TimeBase, ulong TimeValue, TimeSpan Start)? _watchdog;
+    private readonly IoWatchdog _watchdog;
     private (ulong DataFormat, ulong Option1, ulong Option2, ulong Option3)? _latch;
     private EventState? _events;
 
@@ -30,7 +30,7 @@ internal sealed class Port1516 : IEventSource
         internal readonly List<byte[]> Cache = [];
     }
 
-    internal Port1516(StandIn module) => _module = module;
+    internal Port1516(StandIn module) => (_module, _watchdog) = (module, new IoWatchdog(module));
 
     private static DefaultResponse2 Status2(int code = CommonPort.Ok) => new() { iReturnValue = code };
     private static DefaultResponse3 Status3(int code = CommonPort.Ok) => new() { iReturnValue = code };
@@ -135,30 +135,16 @@ internal sealed class Port1516 : IEventSource
         return new(CommonPort.Ok, 0);
     }
 
-    // ---- I/O watchdog: time base 0 µs, 1 ms, 2 s.
+    // ---- I/O watchdog ----
 
-    public IOWatchdogInitAndStartResponse IOWatchdogInitAndStart(IOWatchdogInitAndStartRequest1 r)
-    {
-        if (r.ulTimeBase > 2 || r.ulTimeValue == 0 || r.ulTimeValue > 0xFFFF) return new(CommonPort.BadArgument, 0);
-        if (_watchdog is not null) return new(CommonPort.Busy, 0);
-        _watchdog = (r.ulTimeBase, r.ulTimeValue, _module.Clock.Elapsed);
-        return new(CommonPort.Ok, 0);
-    }
+    public IOWatchdogInitAndStartResponse IOWatchdogInitAndStart(IOWatchdogInitAndStartRequest1 r) => new(_watchdog.Start(r.ulTimeBase, r.ulTimeValue), 0);
 
-    public IOWatchdogStopAndReleaseResponse IOWatchdogStopAndRelease(IOWatchdogStopAndReleaseRequest1 r)
-    {
-        if (_watchdog is null) return new(CommonPort.NotRunning, 0);
-        _watchdog = null;
-        return new(CommonPort.Ok, 0);
-    }
+    public IOWatchdogStopAndReleaseResponse IOWatchdogStopAndRelease(IOWatchdogStopAndReleaseRequest1 r) => new(_watchdog.Stop(), 0);
 
-    /// <summary>Status bit 0: running; bit 1: run down. Value: the time left in the time base.</summary>
     public IOWatchdogGetStatusAndValueResponse IOWatchdogGetStatusAndValue(IOWatchdogGetStatusAndValueRequest1 r)
     {
-        if (_watchdog is not { } w) return new(Status2(), 0, 0, 0);
-        var unitTicks = w.TimeBase switch { 0 => TimeSpan.TicksPerMillisecond / 1000, 1 => TimeSpan.TicksPerMillisecond, _ => TimeSpan.TicksPerSecond };
-        var left = (long)w.TimeValue * unitTicks - (_module.Clock.Elapsed - w.Start).Ticks;
-        return left > 0 ? new(Status2(), 1, (ulong)((left + unitTicks - 1) / unitTicks), 0) : new(Status2(), 2, 0, 0);
+        var (status, value) = _watchdog.Read();
+        return new(Status2(), status, value, 0);
     }
 
     // ---- Digital events: one condition byte per channel (0 none, 1 falling, 2 rising, 3 any edge).

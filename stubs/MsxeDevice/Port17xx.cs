@@ -19,8 +19,7 @@ internal sealed class Port17xx : IFrameSource
     private ushort _outputs;
     private readonly ulong?[] _portDirection = new ulong?[Ports];
 
-    // I/O watchdog: start and run time, while initialised.
-    private (TimeSpan Start, TimeSpan Time, ulong TimeBase)? _watchdog;
+    private readonly IoWatchdog _watchdog;
 
     // Counters: a counter counts 1 per millisecond of the module clock while initialised.
     private readonly Counter[] _counters = Enumerable.Range(0, Counters).Select(_ => new Counter()).ToArray();
@@ -31,7 +30,7 @@ internal sealed class Port17xx : IFrameSource
     private readonly ulong[][] _inputsFilter = new ulong[Counters][];
     private readonly ulong[] _referenceVoltage = new ulong[Counters];
 
-    internal Port17xx(StandIn module) => _module = module;
+    internal Port17xx(StandIn module) => (_module, _watchdog) = (module, new IoWatchdog(module));
 
     /// <summary>Trigger gate configuration set by MFCommonEnableDisableTriggerGate.</summary>
     internal ulong TriggerGate { get; private set; }
@@ -49,13 +48,6 @@ internal sealed class Port17xx : IFrameSource
         ulong StopMode, ulong StopLevel, ulong SynchroOut, ulong DataFrame, TimeSpan Since);
 
     private static DefaultResponse2 Status(int code = Ok) => new() { iReturnValue = code };
-
-    private static TimeSpan Duration(ulong timeBase, ulong value) => timeBase switch
-    {
-        0 => TimeSpan.FromMicroseconds(value),
-        1 => TimeSpan.FromMilliseconds(value),
-        _ => TimeSpan.FromSeconds(value),
-    };
 
     // ---- Digital I/O ----
 
@@ -114,29 +106,14 @@ internal sealed class Port17xx : IFrameSource
 
     // ---- I/O watchdog ----
 
-    public IOWatchdogInitAndStartResponse IOWatchdogInitAndStart(IOWatchdogInitAndStartRequest r)
-    {
-        if (r.ulTimeBase > 2 || r.ulTimeValue == 0) return new(BadArgument, 0);
-        if (_watchdog is not null) return new(Busy, 0);
-        _watchdog = (_module.Clock.Elapsed, Duration(r.ulTimeBase, r.ulTimeValue), r.ulTimeBase);
-        return new(Ok, 0);
-    }
+    public IOWatchdogInitAndStartResponse IOWatchdogInitAndStart(IOWatchdogInitAndStartRequest r) => new(_watchdog.Start(r.ulTimeBase, r.ulTimeValue), 0);
 
-    public IOWatchdogStopAndReleaseResponse IOWatchdogStopAndRelease(IOWatchdogStopAndReleaseRequest r)
-    {
-        if (_watchdog is null) return new(NotRunning, 0);
-        _watchdog = null;
-        return new(Ok, 0);
-    }
+    public IOWatchdogStopAndReleaseResponse IOWatchdogStopAndRelease(IOWatchdogStopAndReleaseRequest r) => new(_watchdog.Stop(), 0);
 
-    /// <summary>Status bit 0: running; bit 1: run down. The value is the time left, in the time base set.</summary>
     public IOWatchdogGetStatusAndValueResponse IOWatchdogGetStatusAndValue(IOWatchdogGetStatusAndValueRequest r)
     {
-        if (_watchdog is not { } w) return new(Status(), 0, 0, 0);
-        var left = w.Time - (_module.Clock.Elapsed - w.Start);
-        if (left <= TimeSpan.Zero) return new(Status(), 2, 0, 0);
-        var value = w.TimeBase switch { 0 => left.TotalMicroseconds, 1 => left.TotalMilliseconds, _ => left.TotalSeconds };
-        return new(Status(), 1, (ulong)Math.Ceiling(value), 0);
+        var (status, value) = _watchdog.Read();
+        return new(Status(), status, value, 0);
     }
 
     // ---- Multi-function common ----
@@ -311,7 +288,7 @@ internal sealed class Port17xx : IFrameSource
     }
 
     /// <summary>The FIFO timer of the streaming counter, never below 5 ms.</summary>
-    public TimeSpan Pace => Streaming()?.Fifo is { } f && Duration(f.TimeBase, f.Reload) is var d && d > FastestPace ? d : FastestPace;
+    public TimeSpan Pace => Streaming()?.Fifo is { } f && IoWatchdog.Duration(f.TimeBase, f.Reload) is var d && d > FastestPace ? d : FastestPace;
 
     // ---- PWM ----
 
@@ -376,9 +353,9 @@ internal sealed class Port17xx : IFrameSource
         if (p is null) return new() { sResponse = Status() };
         if (!p.Enabled) return new(Status(), 1, 0, 0, p.StopLevel, 0, 0, 0, 0, 0);
         var first = p.StartLevel != 0 ? p.High : p.Low;
-        var period = Duration(p.TimeBase, p.Low + p.High).Ticks;
+        var period = IoWatchdog.Duration(p.TimeBase, p.Low + p.High).Ticks;
         var elapsed = (_module.Clock.Elapsed - p.Since).Ticks;
-        var inFirst = period == 0 || elapsed % period < Duration(p.TimeBase, first).Ticks;
+        var inFirst = period == 0 || elapsed % period < IoWatchdog.Duration(p.TimeBase, first).Ticks;
         var output = inFirst == (p.StartLevel != 0) ? 1UL : 0;
         return new(Status(), 1, 1, 1, output, 0, 0, period == 0 ? 0 : (ulong)(elapsed / period), 0, 0);
     }
