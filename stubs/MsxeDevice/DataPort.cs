@@ -88,7 +88,8 @@ internal sealed class DataPort : IDisposable
 
     private async Task ServeFramesAsync(NetworkStream stream, IFrameSource source, CancellationToken ct)
     {
-        while (!ct.IsCancellationRequested)
+        var closed = stream.ReadAsync(new byte[1], ct).AsTask(); // a frame client sends nothing: this ends when it closes
+        while (!ct.IsCancellationRequested && !closed.IsCompleted)
         {
             byte[]? frame;
             TimeSpan pace;

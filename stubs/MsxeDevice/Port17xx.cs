@@ -303,10 +303,10 @@ internal sealed class Port17xx : IFrameSource
         return new(Ok, 0);
     }
 
-    /// <summary>Ok with the PWM when it is initialised; BadArgument beyond the PWMs or sub-modules, else NotRunning.</summary>
+    /// <summary>Ok with the PWM when it is initialised on that sub-module; BadArgument beyond the PWMs or sub-modules, else NotRunning.</summary>
     private int Initialised(ulong module, ulong index, out Pwm? pwm)
     {
-        pwm = module < Counters && index < Pwms ? _pwms[index] : null;
+        pwm = module < Counters && index < Pwms && _pwms[index]?.Module == module ? _pwms[index] : null;
         return module >= Counters || index >= Pwms ? BadArgument : pwm is null ? NotRunning : Ok;
     }
 

@@ -83,9 +83,11 @@ internal sealed class Port370x : IFrameSource
         return new(Ok, 0);
     }
 
-    /// <summary>One value per armed channel, in channel order.</summary>
+    /// <summary>One value per channel, in channel order; a channel outside the armed mask reads 0.</summary>
     public TransducerGetAutoRefreshValuesResponse TransducerGetAutoRefreshValues(TransducerGetAutoRefreshValuesRequest r)
-        => _autoRefreshMask is { } mask ? new(Ok, Sample(ChannelsOf(mask))) : new(NotRunning, []);
+        => _autoRefreshMask is { } mask
+            ? new(Ok, Sample(ChannelsOf(AllChannels)).Select((v, c) => (mask >> c & 1) != 0 ? v : 0).ToArray())
+            : new(NotRunning, []);
 
     public TransducerStopAndReleaseAutoRefreshResponse TransducerStopAndReleaseAutoRefresh(TransducerStopAndReleaseAutoRefreshRequest r)
     {

@@ -27,9 +27,10 @@ public class Msxe3701JobsTests
 
         await transducer.TransducerInitAndStartAutoRefreshAsync(info.SelectionIndex, 0b101, 0, 0, 10, 0, 0, 0, 0, 0, 0, 0, 0);
         var values = await transducer.TransducerGetAutoRefreshValuesAsync();
-        Assert.Equal(2, values.Length); // channels 0 and 2
+        Assert.Equal(8, values.Length); // one per channel; only 0 and 2 are armed
         Assert.InRange(Counts(values[0]), -4000, 4000);
-        Assert.InRange(Counts(values[1]), -12000, 12000);
+        Assert.InRange(Counts(values[2]), -12000, 12000);
+        Assert.Equal(0UL, values[1]);
         await transducer.TransducerStopAndReleaseAutoRefreshAsync();
 
         await AssertCode(-4, () => transducer.TransducerGetAutoRefreshValuesAsync());
@@ -174,9 +175,12 @@ public class Msxe3701JobsTests
         Assert.Null(status.Transducer.EngineeringValues);
         await AssertCode(-4, () => transducer.TransducerStopAndReleaseAutoRefreshAsync());
 
-        var conversion = new EngineeringConversion(Enumerable.Range(0, 8).Select(c => new ChannelCalibration(c, 2.0, 10.0 + c)));
+        var conversion = new EngineeringConversion([new(1, 2.0, 10.0), new(3, 4.0, 20.0)]);
         var interval = TimeSpan.FromMilliseconds(30);
-        var session = device.CreatePollingSession(new PollingOptions { Conversion = conversion, Interval = interval });
+        var session = device.CreatePollingSession(new PollingOptions
+        {
+            AutoRefresh = new AutoRefreshConfig { ChannelMask = 0b1010 }, Conversion = conversion, Interval = interval,
+        });
         using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(5));
         var snapshots = new List<MsxeSnapshot>();
         await foreach (var snapshot in session.SnapshotsAsync(cts.Token))
@@ -190,9 +194,12 @@ public class Msxe3701JobsTests
         Assert.Equal(3, snapshots.Count);
         foreach (var s in snapshots)
         {
-            var values = s.Transducer!.Values;
-            var expected = values.Select((v, c) => Counts(v) / 32768.0 * (10.0 + c)).ToArray();
-            Assert.Equal(expected, s.Transducer.EngineeringValues!);
+            var (values, engineering) = (s.Transducer!.Values, s.Transducer.EngineeringValues!);
+            Assert.Equal(8, engineering.Length);
+            Assert.Equal(Counts(values[1]) / 32768.0 * 10.0, engineering[1]);
+            Assert.Equal(Counts(values[3]) / 32768.0 * 20.0 * 2.0, engineering[3]);
+            Assert.NotEqual(0UL, values[3]);
+            Assert.All(new[] { 0, 2, 4, 5, 6, 7 }, c => Assert.True(values[c] == 0 && double.IsNaN(engineering[c])));
         }
         for (var i = 1; i < snapshots.Count; i++)
             Assert.True(snapshots[i].CapturedAt - snapshots[i - 1].CapturedAt >= interval - TimeSpan.FromMilliseconds(5));
