@@ -51,7 +51,7 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
         _stop = stop;
         _channel = Channel.CreateBounded<TFrame>(new BoundedChannelOptions(bufferCapacityFrames)
         {
-            FullMode = BoundedChannelFullMode.DropOldest, // a slow reader loses old frames instead of stalling the pump
+            FullMode = BoundedChannelFullMode.DropOldest, // back-pressure: drop the oldest buffered frame rather than stalling the network pump
             SingleReader = false,
             SingleWriter = true
         });
@@ -62,55 +62,78 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
 
     /// <summary>
     /// Starts the acquisition on the device, opens the data socket and starts the receive pump.
-    /// May be called at most once; create a new session to stream again.
+    /// May be called at most once; create a new session to stream again after
+    /// <see cref="StopAsync"/> or <see cref="DisposeAsync"/>.
     /// </summary>
     public async Task StartAsync(CancellationToken ct = default)
     {
+        // Even a synchronously-failing call burns the single Start, so a retry can
+        // never race the first attempt's start calls on the shared client.
         if (Interlocked.Exchange(ref _started, 1) == 1)
             throw new InvalidOperationException($"{GetType().Name}.StartAsync has already been called; create a new session to stream again.");
+        // Waiting on the lifecycle gate serializes this start with a concurrent StopCoreAsync, so
+        // a stop sees either no start calls or all of them plus the pump and CTS.
         await _lifecycle.WaitAsync(ct).ConfigureAwait(false);
-        try
-        {
-            if (_stopRequested)
-                throw new InvalidOperationException($"{GetType().Name} was stopped before it started; create a new session to stream again.");
-            await _start(ct).ConfigureAwait(false);
-            // Armed before the socket connects, so a failed connect still sends the stop.
-            _armed = true;
-            await _stream.ConnectAsync(ct).ConfigureAwait(false);
-            _cts = CancellationTokenSource.CreateLinkedTokenSource(ct);
-            _pump = Task.Run(() => PumpAsync(_cts.Token));
-        }
+        try { await StartCoreAsync(ct).ConfigureAwait(false); }
         finally { _lifecycle.Release(); }
+    }
+
+    private async Task StartCoreAsync(CancellationToken ct)
+    {
+        // A Stop that raced in while we were parked on the lifecycle gate won: don't
+        // start the acquisition and open a socket for a session already declared done.
+        if (_stopRequested)
+            throw new InvalidOperationException($"{GetType().Name} was stopped before it started; create a new session to stream again.");
+        await _start(ct).ConfigureAwait(false);
+        // Set only after the start returns, so a failed start never triggers a stop call; set
+        // before the data socket connects, so a failed ConnectAsync still sends the stop.
+        _armed = true;
+        await _stream.ConnectAsync(ct).ConfigureAwait(false);
+        // Linked to the caller's token, so cancelling that token after start also stops the pump,
+        // not just StopAsync.
+        _cts = CancellationTokenSource.CreateLinkedTokenSource(ct);
+        _pump = Task.Run(() => PumpAsync(_cts.Token));
     }
 
     private async Task PumpAsync(CancellationToken ct)
     {
+        // The buffer starts large enough for at least one frame and 4096 bytes; it only grows,
+        // doubling when full without a complete frame.
         var buffer = new byte[Math.Max(_parser.FrameSizeBytes, 4096)];
         int filled = 0;
         try
         {
             while (!ct.IsCancellationRequested)
             {
+                // Reads append after the unparsed tail, so a frame split across TCP segments is
+                // completed by the next read.
                 var read = await _stream.ReadAsync(buffer.AsMemory(filled, buffer.Length - filled), ct).ConfigureAwait(false);
-                if (read == 0) break; // the peer closed: a clean end
+                // Zero bytes means the peer closed; the loop exits and the channel completes
+                // normally with no error.
+                if (read == 0) break;
                 filled += read;
                 int offset = 0;
+                // Several frames may sit in one read; each is parsed in turn and only the bytes
+                // after the last whole frame are kept.
                 while (_parser.TryParse(buffer.AsSpan(offset, filled - offset), out var frame, out var consumed))
                 {
                     offset += consumed;
                     Raise(FrameReady, frame);
+                    // With DropOldest the write completes without waiting for readers, so slow
+                    // consumers lose old frames instead of stalling the socket.
                     await _channel.Writer.WriteAsync(frame, ct).ConfigureAwait(false);
                 }
                 if (offset > 0)
                 {
-                    // The partial frame after the last whole one moves to the front.
                     var remaining = filled - offset;
+                    // Compacts the partial frame to the start so the next read always has room
+                    // past it; e.g. 4096 filled, 4000 consumed leaves 96 bytes at index 0.
                     if (remaining > 0) Array.Copy(buffer, offset, buffer, 0, remaining);
                     filled = remaining;
                 }
                 else if (filled == buffer.Length)
                 {
-                    Array.Resize(ref buffer, buffer.Length * 2);
+                    Array.Resize(ref buffer, buffer.Length * 2); // single frame larger than the buffer
                 }
             }
             _channel.Writer.TryComplete();
@@ -121,6 +144,8 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
         }
         catch (Exception ex)
         {
+            // The fault is passed to the channel so FramesAsync readers observe the exception when
+            // they reach the end.
             _channel.Writer.TryComplete(ex);
             Raise(StreamError, ex);
         }
@@ -132,7 +157,7 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
         try { handler(this, args); }
         catch (Exception)
         {
-            // A subscriber's exception must never reach the socket pump.
+            // A subscriber's exception must never reach the socket pump or tear the stream down.
         }
     }
 
@@ -140,28 +165,36 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
     public IAsyncEnumerable<TFrame> FramesAsync(CancellationToken ct = default) => _channel.Reader.ReadAllAsync(ct);
 
     /// <summary>
-    /// Stops the pump, stops the acquisition on the device and closes the socket. Every call
-    /// returns the same task.
+    /// Stops the acquisition on the device, stops the pump and closes the socket. Idempotent and
+    /// concurrent-safe: racing callers all await the same stop task, and the device
+    /// receives its stop call even when the stream already ended or failed.
     /// </summary>
     public Task StopAsync()
     {
-        _stopRequested = true;
+        _stopRequested = true; // a queued StartCoreAsync must not start after this
+        // The first caller creates the stop task; every later or concurrent caller, including
+        // DisposeAsync, gets the same task.
         lock (_stopSync) return _stopTask ??= Task.Run(StopCoreAsync);
     }
 
     private async Task StopCoreAsync()
     {
+        // The lifecycle gate orders a concurrent StartAsync's start calls (and CTS
+        // creation) strictly before this stop sequence.
         await _lifecycle.WaitAsync().ConfigureAwait(false);
         try
         {
             try
             {
+                // Cancel before awaiting the pump, otherwise the await would block until the
+                // device closed the connection.
                 _cts?.Cancel();
                 if (_pump is not null)
                 {
                     try { await _pump.ConfigureAwait(false); }
-                    catch (Exception) { /* already surfaced on FramesAsync / StreamError */ }
+                    catch (Exception) { /* failure already surfaced on FramesAsync / StreamError */ }
                 }
+                // Also after a pump fault: what the start armed on the device still needs the stop call.
                 if (_armed)
                 {
                     _armed = false;
@@ -171,6 +204,8 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
             }
             finally
             {
+                // Socket and CTS are released even if the stop call or pump await throws; the
+                // stream is disposed even when it never connected.
                 _cts?.Dispose();
                 await _stream.DisposeAsync().ConfigureAwait(false);
             }
@@ -181,7 +216,7 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
         }
     }
 
-    /// <summary>Equivalent to <see cref="StopAsync"/>.</summary>
+    /// <summary>Stops the stream and releases the socket; equivalent to <see cref="StopAsync"/>.</summary>
     public async ValueTask DisposeAsync() => await StopAsync().ConfigureAwait(false);
 }
 
