@@ -43,7 +43,7 @@ internal sealed class CommonPort
     }
 
     private static DefaultResponse1 Status(int code = Ok) => new() { iReturnValue = code };
-    private static byte[] Ascii(string text) => Encoding.ASCII.GetBytes(text);
+    internal static byte[] Ascii(string text) => Encoding.ASCII.GetBytes(text);
     private static string Text(byte[]? bytes) => Encoding.ASCII.GetString(bytes ?? []).TrimEnd('\0');
 
     public GetModuleTypeResponse GetModuleType(GetModuleTypeRequest r) => new(Status(), Ascii(_module.ModuleType));

@@ -11,7 +11,7 @@ internal interface IFrameSource
 {
     byte[]? NextFrame();
 
-    /// <summary>Time between two frames of what is armed.</summary>
+    /// <summary>Time between two frames of what is armed; the data port sends no faster than every 5 ms.</summary>
     TimeSpan Pace { get; }
 }
 

@@ -8,7 +8,6 @@ namespace MsxeDevice;
 internal sealed class Port17xx : IFrameSource
 {
     private const int Channels = 16, ChannelsPerPort = 8, Ports = Channels / ChannelsPerPort, Counters = 4, Pwms = 2;
-    private static readonly TimeSpan FastestPace = TimeSpan.FromMilliseconds(5);
 
     /// <summary>Counter functions armed by an Init… call that only configures; the others (InitAndEnable…) feed the stream.</summary>
     private static readonly string[] ConfigureOnly = ["HardwareTrigger", "IndexInput"];
@@ -287,8 +286,8 @@ internal sealed class Port17xx : IFrameSource
         return [.. BitConverter.GetBytes(seconds), .. BitConverter.GetBytes(microseconds), .. BitConverter.GetBytes(Value(c))];
     }
 
-    /// <summary>The FIFO timer of the streaming counter, never below 5 ms.</summary>
-    public TimeSpan Pace => Streaming()?.Fifo is { } f && IoWatchdog.Duration(f.TimeBase, f.Reload) is var d && d > FastestPace ? d : FastestPace;
+    /// <summary>The FIFO timer of the streaming counter.</summary>
+    public TimeSpan Pace => Streaming()?.Fifo is { } f ? IoWatchdog.Duration(f.TimeBase, f.Reload) : TimeSpan.Zero;
 
     // ---- PWM ----
 

@@ -1,6 +1,5 @@
 // Stand-in for an MSX-E module (not the device): the state behind the MX370x port of an MSX-E3701: transducers, their stream, database and calibration.
 // Each public method answers the operation of its name.
-using System.Text;
 using CallaLor.MsxE.Soap.Generated;
 using static MsxeDevice.CommonPort;
 
@@ -39,7 +38,6 @@ internal sealed class Port370x : IFrameSource
     internal Port370x(StandIn module) => _module = module;
 
     private static DefaultResponse Status(int code = Ok) => new() { iReturnValue = code };
-    private static byte[] Ascii(string text) => Encoding.ASCII.GetBytes(text);
     private static bool KnownSelection(ulong selection) => Types.Any(t => t.Selection == selection);
     private static IEnumerable<ulong> ChannelsOf(ulong mask) => Enumerable.Range(0, Channels).Select(c => (ulong)c).Where(c => (mask >> (int)c & 1) != 0);
 
@@ -134,8 +132,8 @@ internal sealed class Port370x : IFrameSource
         return words.SelectMany(BitConverter.GetBytes).ToArray();
     }
 
-    /// <summary>One frame per division factor in milliseconds, between 5 ms and 1 s.</summary>
-    public TimeSpan Pace => TimeSpan.FromMilliseconds(Math.Clamp(_sequence?.Division ?? 10, 5, 1000));
+    /// <summary>One frame per division factor in milliseconds, at most 1 s.</summary>
+    public TimeSpan Pace => TimeSpan.FromMilliseconds(Math.Min(_sequence?.Division ?? 10, 1000));
 
     // Min/max acquisition
 
