@@ -40,8 +40,9 @@ public sealed class DigitalEventMask(int channelCount)
     public void SetChannels(uint channels, DigitalEventCondition condition)
     {
         // Bits at or above the channel count are ignored, so a mask of 0xFFFFFFFF on an
-        // eight-channel mask sets only channels 0 to 7.
-        for (byte c = 0; c < _codes.Length; c++)
+        // eight-channel mask sets only channels 0 to 7; channels from 32 up lie outside the bits
+        // and are left as they are.
+        for (int c = 0; c < _codes.Length && c < 32; c++)
             if ((channels & (1u << c)) != 0) _codes[c] = (byte)condition;
     }
 

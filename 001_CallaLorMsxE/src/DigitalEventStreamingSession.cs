@@ -453,6 +453,9 @@ public sealed class DigitalEventStreamingSession : IAsyncDisposable
             finally
             {
                 _cts?.Dispose();
+                // Completed here too, since without a pump (no start, or a failed one) nothing
+                // else ends a FramesAsync reader.
+                _channel.Writer.TryComplete();
                 // The stream is disposed even when no start ever happened or a teardown step
                 // threw.
                 await _stream.DisposeAsync().ConfigureAwait(false);

@@ -207,6 +207,8 @@ public abstract class FrameStreamingSession<TFrame> : IAsyncDisposable
                 // Socket and CTS are released even if the stop call or pump await throws; the
                 // stream is disposed even when it never connected.
                 _cts?.Dispose();
+                // Without a pump (no start, or a failed one) nothing else ends a FramesAsync reader.
+                _channel.Writer.TryComplete();
                 await _stream.DisposeAsync().ConfigureAwait(false);
             }
         }

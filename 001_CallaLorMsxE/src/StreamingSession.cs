@@ -14,8 +14,9 @@ public sealed class StreamingSession : FrameStreamingSession<TransducerFrame>
 
     internal StreamingSession(string deviceId, global::CallaLor.MsxE.Soap.Msxe370xSoapClient mx, IDataStream stream, StreamingOptions options, int channelCount)
         : base(deviceId, stream,
-            // The device sends only the channels in the mask (all channels when it is empty).
-            new TransducerFrameParser(options.ChannelMask != 0 ? System.Numerics.BitOperations.PopCount(options.ChannelMask) : channelCount, options.DataFormat),
+            // The device sends only the channels in the mask (all channels when it is empty), at
+            // most the 16 of its channel list.
+            new TransducerFrameParser(Math.Min(16, options.ChannelMask != 0 ? System.Numerics.BitOperations.PopCount(options.ChannelMask) : channelCount), options.DataFormat),
             ct => StartSequenceAsync(mx, options, channelCount, ct), () => mx.TransducerStopAndReleaseSequenceAsync(),
             options.BufferCapacityFrames)
     {
@@ -28,7 +29,7 @@ public sealed class StreamingSession : FrameStreamingSession<TransducerFrame>
     private static async Task StartSequenceAsync(global::CallaLor.MsxE.Soap.Msxe370xSoapClient mx, StreamingOptions options, int channelCount, CancellationToken ct)
     {
         // An all-zero mask falls back to channels 0..channelCount-1; at most 16 indices reach the
-        // device array, but the returned count is the full list length.
+        // device array, and the returned count is how many did.
         var (channelList, count) = BuildChannelList(options.ChannelMask, channelCount);
         var ti = await mx.TransducerGetTypeInformationAsync(0UL, ct).ConfigureAwait(false);
         // Sequencer entries are parked server-side from here until the matching stop.
@@ -49,6 +50,6 @@ public sealed class StreamingSession : FrameStreamingSession<TransducerFrame>
             for (int i = 0; i < channelCount; i++) list.Add((ulong)i);
         var arr = new ulong[16];
         for (int i = 0; i < list.Count && i < arr.Length; i++) arr[i] = list[i];
-        return (new global::CallaLor.MsxE.Soap.Generated.unsignedLong16FixedArray { ulValue = arr }, (ulong)list.Count);
+        return (new global::CallaLor.MsxE.Soap.Generated.unsignedLong16FixedArray { ulValue = arr }, (ulong)Math.Min(list.Count, arr.Length));
     }
 }

@@ -113,6 +113,12 @@ public class Msxe1516JobsTests
         // Input 1 rises every 40 ms of the module clock.
         Assert.Equal(timestamps ? 40_000UL : 0, frames[2].Timestamp - frames[1].Timestamp);
         Assert.Equal(-4, (await Assert.ThrowsAsync<MsxeException>(() => device.Digital.Events.DisableDigitalInterruptAsync())).ReturnValue);
+
+        // A session stopped before it started still ends its reader.
+        var idle = device.CreateDigitalEventStreamingSession(new StreamingOptions { StreamPort = module.DataPort });
+        var reading = idle.FramesAsync().GetAsyncEnumerator().MoveNextAsync().AsTask();
+        await idle.StopAsync();
+        Assert.False(await reading.WaitAsync(TimeSpan.FromSeconds(5)));
     }
 
     [Fact]

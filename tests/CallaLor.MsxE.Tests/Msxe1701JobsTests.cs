@@ -197,6 +197,12 @@ public class Msxe1701JobsTests
         Assert.True(frames[^1].Timestamp - frames[0].Timestamp >= 4 * 10_000, "a 10 ms FIFO timer paces the frames");
         // Stop released the latch register on the stand-in, so it can be armed again.
         await counters.MFIncCounterInitAndEnableLatchRegisterAsync(2, 0, 1, 1);
+
+        // A session stopped before it started still ends its reader.
+        var idle = device.CreateCounterStreamingSession(options);
+        var reading = idle.FramesAsync().GetAsyncEnumerator().MoveNextAsync().AsTask();
+        await idle.StopAsync();
+        Assert.False(await reading.WaitAsync(TimeSpan.FromSeconds(5)));
     }
 
     [Theory]

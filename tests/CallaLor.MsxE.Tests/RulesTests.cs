@@ -97,6 +97,11 @@ public class RulesTests
         mask.SetChannel(1, DigitalEventCondition.AnyEdge);
         Assert.Equal(new byte[] { 2, 3, 2, 2 }, mask.ToArray());
         Assert.Throws<ArgumentOutOfRangeException>(() => new DigitalEventMask(0));
+
+        // Bit 0 selects channel 0 alone, not channel 32 too.
+        var wide = new DigitalEventMask(40);
+        wide.SetChannels(1, DigitalEventCondition.RisingEdge);
+        Assert.Equal(2, wide.ToArray().Sum(c => c));
     }
 
     [Fact]
