@@ -24,14 +24,16 @@ public class CommonJobsTests
         Assert.Equal((model, model.ToLowerInvariant(), module.Endpoint), (info.ModuleType, info.Hostname, info.Endpoint));
     }
 
-    [Fact]
-    public async Task OpenModule_NothingListening_IsConnectionFailure()
+    [Theory]
+    [InlineData("http")]
+    [InlineData("https")]
+    public async Task OpenModule_NothingListening_IsConnectionFailure(string scheme)
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         var port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
-        var ex = await Assert.ThrowsAsync<MsxeException>(() => DeviceDiscovery.GetDeviceFromIdAsync($"http://127.0.0.1:{port}/"));
+        var ex = await Assert.ThrowsAsync<MsxeException>(() => DeviceDiscovery.GetDeviceFromIdAsync($"{scheme}://127.0.0.1:{port}/"));
         Assert.True(ex.IsConnectionFailure);
     }
 

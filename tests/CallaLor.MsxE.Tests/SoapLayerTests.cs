@@ -10,6 +10,7 @@ public class SoapLayerTests
     [InlineData("admin:secret@host", "http://host:5555/")]
     [InlineData("host:8080/path", "http://host:8080/path")]
     [InlineData("HTTPS://host/", "https://host:5555/")]
+    [InlineData("https://admin@secret@host/a@b", "https://host:5555/a@b")]
     [InlineData("host:", "http://host:5555/")]
     [InlineData("[::1]", "http://[::1]:5555/")]
     [InlineData("http://[::1]:8080/", "http://[::1]:8080/")]

@@ -15,13 +15,19 @@ public static class MsxeChannelFactory
 
     /// <summary>
     /// Normalises a wizard-supplied endpoint string to the exact URI WCF needs:
-    /// strips the <c>username@password</c> userinfo portion the wizard stores, and
-    /// prepends <c>http://</c> when the scheme is missing.
+    /// strips the <c>username@password</c> userinfo portion the wizard stores, keeps a typed
+    /// scheme, and prepends <c>http://</c> when the scheme is missing.
     /// </summary>
     public static System.Uri NormalizeEndpoint(string endpoint)
     {
-        var stripped = endpoint.Contains('@')
-            ? endpoint[(endpoint.IndexOf('@') + 1)..]
+        // The userinfo runs to the last '@' before the path, so a password is cut away with the
+        // user name; the scheme in front of it stays.
+        var schemeEnd = endpoint.IndexOf("://", System.StringComparison.Ordinal);
+        var hostStart = schemeEnd >= 0 ? schemeEnd + 3 : 0;
+        var pathStart = endpoint.IndexOf('/', hostStart);
+        var userInfoEnd = (pathStart >= 0 ? endpoint[..pathStart] : endpoint).LastIndexOf('@');
+        var stripped = userInfoEnd >= hostStart
+            ? endpoint[..hostStart] + endpoint[(userInfoEnd + 1)..]
             : endpoint;
 
         // The prefix test is case-insensitive and also lets "https" through unchanged.
@@ -74,10 +80,11 @@ public static class MsxeChannelFactory
 
     /// <summary>
     /// Creates a <see cref="BasicHttpBinding"/> — classic <c>http://</c> WCF over plain text,
-    /// the MsxE back-end SOAP target, with the message-size, proxy, and timeout settings
-    /// taken from the options.
+    /// the MsxE back-end SOAP target, or over TLS for an <c>https://</c> endpoint, with the
+    /// message-size, proxy, and timeout settings taken from the options.
     /// </summary>
-    internal static Binding CreateBinding(MsxeClientOptions options) => new BasicHttpBinding
+    internal static Binding CreateBinding(MsxeClientOptions options, bool https = false) =>
+        new BasicHttpBinding(https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
     {
         MaxReceivedMessageSize = options.MaxReceivedMessageSizeBytes,
         OpenTimeout = options.Timeout,
@@ -89,5 +96,8 @@ public static class MsxeChannelFactory
 
     /// <summary>Builds both <see cref="Binding"/> and <see cref="EndpointAddress"/> in one call.</summary>
     internal static (Binding Binding, EndpointAddress Address) Build(string endpoint, MsxeClientOptions options)
-        => (CreateBinding(options), new EndpointAddress(NormalizeEndpoint(endpoint)));
+    {
+        var address = NormalizeEndpoint(endpoint);
+        return (CreateBinding(options, address.Scheme == System.Uri.UriSchemeHttps), new EndpointAddress(address));
+    }
 }
