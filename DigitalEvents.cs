@@ -3,9 +3,8 @@ using CallaLor.MsxE.Soap;
 namespace CallaLor.MsxE;
 
 /// <summary>
-/// The digital interrupt family (the DEwe501-style <c>SetInterruptEvent…</c>/<c>Enable</c> block),
-/// which is of the MSX-E 1516 ℗ per the manual's extension table, reachable as
-/// <c>Device.Digital.Events</c>.
+/// The digital interrupt family (the <c>SetInterruptEvent…</c>/<c>Enable</c> block),
+/// which is of the MSX-E 1516, reachable as <c>Device.Digital.Events</c>.
 /// </summary>
 public sealed class DigitalEvents
 {

@@ -3,11 +3,9 @@ using CallaLor.MsxE.Soap;
 namespace CallaLor.MsxE;
 
 /// <summary>
-/// The digital I/O family. The digital value and interrupt operations form the shared inline
-/// core (all MSXE digital instruments, base block section 3.18.3). The port-configuration and
-/// short-circuit operations are extension items in the source manual per its extension table:
-/// the <b>input filter</b> and <b>port configuration</b> operations are of the MSX-E 1516 ℗;
-/// the short-circuit detection operations are of the MSX-E 1616 only (section 4.6). All of
+/// The digital I/O family. The digital value and interrupt operations are common to all MSXE
+/// digital instruments. The <b>input filter</b> and <b>port configuration</b> operations are of the MSX-E 1516;
+/// the short-circuit detection operations are of the MSX-E 1616 only. All of
 /// those are exposed here and raise
 /// <see cref="MsxeException.FeatureNotAvailable(string,string)"/> on other devices. Reached as
 /// <c>Device.Digital.IO</c>.
@@ -19,7 +17,7 @@ public sealed class DigitalIo
     /// </summary>
     private readonly IDigitalIoTransport _mx;
 
-    /// <summary>The concrete SOAP client, kept for the MSX-E 1516 (℗) port-configuration operations.</summary>
+    /// <summary>The concrete SOAP client, kept for the MSX-E 1516 port-configuration operations.</summary>
     private readonly Msxe1516SoapClient? _msxe1516;
 
     /// <summary>
@@ -32,7 +30,7 @@ public sealed class DigitalIo
     }
 
     /// <summary>
-    /// The MSX-E 1516 (℗) client, or <see cref="MsxeException.FeatureNotAvailable(string,string)"/>
+    /// The MSX-E 1516 client, or <see cref="MsxeException.FeatureNotAvailable(string,string)"/>
     /// when the device is a different instrument.
     /// </summary>
     private Msxe1516SoapClient Require1516(string operation) =>
@@ -148,7 +146,7 @@ public sealed class DigitalIo
     /// </summary>
     public void DigitalIOWriteChannelValue(byte channel, uint value) => DigitalIOWriteChannelValueAsync(channel, value).GetAwaiter().GetResult();
 
-    /// <summary>Sets the filter time of the digital inputs in microseconds (16-bit value; 0 = off). Of the MSX-E 1516 (℗) per the manual's extension table.</summary>
+    /// <summary>Sets the filter time of the digital inputs in microseconds (16-bit value; 0 = off). Of the MSX-E 1516.</summary>
     public Task SetInputFilterTimeAsync(uint microseconds, CancellationToken ct = default)
     {
         // Checked before the capability check, so an out-of-range value throws
@@ -167,7 +165,7 @@ public sealed class DigitalIo
     /// </summary>
     public void SetInputFilterTime(uint microseconds) => SetInputFilterTimeAsync(microseconds).GetAwaiter().GetResult();
 
-    /// <summary>Reads the configured direction of one I/O port. Of the MSX-E 1516 (℗).</summary>
+    /// <summary>Reads the configured direction of one I/O port. Of the MSX-E 1516.</summary>
     public async Task<PortDirection> GetPortConfigurationAsync(byte port, CancellationToken ct = default) =>
         (PortDirection)await Require1516(nameof(GetPortConfiguration)).DigitalIOGetPortConfigurationAsync(port, ct).ConfigureAwait(false);
     /// <summary>
@@ -176,7 +174,7 @@ public sealed class DigitalIo
     /// </summary>
     public PortDirection GetPortConfiguration(byte port) => GetPortConfigurationAsync(port).GetAwaiter().GetResult();
 
-    /// <summary>Reads the configured direction of all I/O ports, bit-coded (bit = port, 0 = input, 1 = output). Of the MSX-E 1516 (℗).</summary>
+    /// <summary>Reads the configured direction of all I/O ports, bit-coded (bit = port, 0 = input, 1 = output). Of the MSX-E 1516.</summary>
     public Task<uint> GetAllPortsConfigurationAsync(CancellationToken ct = default) =>
         Require1516(nameof(GetAllPortsConfiguration)).DigitalIOGetAllPortsConfigurationAsync(ct);
     /// <summary>

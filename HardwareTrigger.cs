@@ -4,9 +4,8 @@ namespace CallaLor.MsxE;
 
 /// <summary>
 /// External hardware-trigger and trigger-gate operations, reachable as
-/// <c>Device.Digital.HardwareTrigger</c>. Per the source manual's extension table:
-/// the filter-time and trigger-state operations are of all MSXE instruments, while
-/// the trigger-gate family is multi-function (MF 03 per section 4.2).
+/// <c>Device.Digital.HardwareTrigger</c>. The filter-time and trigger-state operations are of
+/// all MSXE instruments, while the trigger-gate family is multi-function.
 /// </summary>
 public sealed class HardwareTrigger
 {

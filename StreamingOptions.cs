@@ -6,7 +6,7 @@ namespace CallaLor.MsxE;
 /// </summary>
 public sealed record StreamingOptions
 {
-    /// <summary>Default TCP port the device streams samples to (MxE_Make_DataPort_Streaming).</summary>
+    /// <summary>Default TCP port the device streams samples to.</summary>
     public const int DefaultStreamPort = 8989;
 
     /// <summary>Bitmask of the transducer channels to stream; bit N selects channel N (0-31). If no bit is set, all channels are streamed.</summary>
@@ -21,57 +21,57 @@ public sealed record StreamingOptions
     /// <summary>TCP port the device streams to (default <see cref="DefaultStreamPort"/>).</summary>
     public int StreamPort { get; init; } = DefaultStreamPort;
 
-    // ---- Configuration words selecting what the device streams (Var22..24) ----
+    // ---- Configuration words selecting what the device streams ----
 
     /// <summary>Counter to configure and stream.</summary>
     public byte CounterIndex { get; init; }
 
-    /// <summary>Var22 mode/transmit word.</summary>
+    /// <summary>FIFO level set with MFCommonSetFIFO0Level.</summary>
     public ulong FifoLevel { get; init; } = 1;
 
-    /// <summary>Var23 timer-reload time base.</summary>
+    /// <summary>Timer-reload time base.</summary>
     public ulong TimeOutTimeBase { get; init; }
 
-    /// <summary>Var24 reload/timer value, in the time base selected by <see cref="TimeOutTimeBase"/>.</summary>
+    /// <summary>Reload/timer value, in the time base selected by <see cref="TimeOutTimeBase"/>.</summary>
     public ulong ReloadValue { get; init; }
 
     /// <summary>What the streamed counts are.</summary>
     public CounterStreamMode CounterStreamMode { get; init; }
 
-    /// <summary>Var24 latch register written when the <see cref="LatchCondition"/> is met.</summary>
+    /// <summary>Latch register written when the <see cref="LatchCondition"/> is met.</summary>
     public ulong LatchRegister { get; init; }
 
-    /// <summary>Var24 hardware edge trigger selection. Defaults to 1.</summary>
+    /// <summary>Hardware edge trigger selection. Defaults to 1.</summary>
     public ulong HardwareTriggerEdgeSelection { get; init; } = 1;
 
-    /// <summary>Var24 hardware-trigger preload and output-pulse length value. Defaults to 1.</summary>
+    /// <summary>Hardware-trigger preload and output-pulse length value. Defaults to 1.</summary>
     public ulong HardwareTriggerCount { get; init; } = 1;
 
-    /// <summary>Var24 latch source/enable code. Defaults to 1.</summary>
+    /// <summary>Latch source/enable code. Defaults to 1.</summary>
     public ulong LatchSource { get; init; } = 1;
 
-    /// <summary>Var24 latch-condition/interrupt code.</summary>
+    /// <summary>Latch-condition/interrupt code.</summary>
     public ulong LatchCondition { get; init; } = 1;
 
-    /// <summary>Var24 counter auto mode: 0 = single-shot mode, 1 = continuous mode. Defaults to 1.</summary>
+    /// <summary>Counter auto mode: 0 = single-shot mode, 1 = continuous mode. Defaults to 1.</summary>
     public ulong AutoMode { get; init; } = 1;
 
-    /// <summary>Var24 digital compare value.</summary>
+    /// <summary>Digital compare value.</summary>
     public ulong CompareValue { get; init; }
 
-    /// <summary>Var24 digital compare mode (valid only when <see cref="CompareValue"/> is in use).</summary>
+    /// <summary>Digital compare mode (valid only when <see cref="CompareValue"/> is in use).</summary>
     public ulong CompareMode { get; init; }
 
-    /// <summary>Var24 counter synchronization trigger.</summary>
+    /// <summary>Counter synchronization trigger.</summary>
     public ulong SynchroTrigger { get; init; }
 
-    /// <summary>Var24 timing measurement interval code.</summary>
+    /// <summary>Timing measurement interval code.</summary>
     public ulong TimingInterval { get; init; }
 
-    /// <summary>Var24 measurement reference actions.</summary>
+    /// <summary>Measurement reference actions.</summary>
     public ulong ReferenceAction { get; init; }
 
-    /// <summary>Var24 measurement index operation.</summary>
+    /// <summary>Measurement index operation.</summary>
     public ulong IndexOperation { get; init; }
 
     /// <summary>Whether a sample carries a timestamp (decoded into <see cref="TransducerFrame.Timestamp"/>). Defaults to true.</summary>

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace CallaLor.MsxE;
 
-/// Decodes one transducer frame out of the device's raw data-stream bytes. Unlike the counter and analog datagrams, a transducer frame is not comma/bracket separated: it is a fixed-size run of 32-bit words. Optional timestamp and sequence-counter words lead the frame when their flag bits are set, then one word per selected channel follows.
+/// Decodes one transducer frame out of the device's raw data-stream bytes. A transducer frame is a fixed-size run of 32-bit words. Optional timestamp and sequence-counter words lead the frame when their flag bits are set, then one word per selected channel follows.
 ///
 /// The timestamp is two words: seconds then the remainder microseconds. It is combined into total microseconds held in a <c>ulong</c>.
 public sealed class TransducerFrameParser : IFrameParser<TransducerFrame>
