@@ -106,7 +106,7 @@ public sealed class AnalogAutoRefresh
         var armedCount = armed.Channels.Length;
         // A sixteen-value reply with fewer channels armed holds every slot,
         // so a channel's value sits at its channel number rather than its rank.
-        var byChannelIndex = reply.Values.Length == 16 && armedCount != 16;
+        var byChannelIndex = reply.Values.Length == AnalogConfiguration.ChannelCount && armedCount != AnalogConfiguration.ChannelCount;
         // A reply shorter than the armed list is reported as a device error with return value -1.
         if (reply.Values.Length < armedCount)
             throw ShortReply(reply.Values.Length, armedCount);
@@ -164,7 +164,7 @@ public sealed class AnalogAutoRefresh
         var channels = new List<int>();
         // The result is always ascending, which is the order ReadAsync relies on to align raw
         // values, scaled values and channels.
-        for (var channel = 0; channel < 16; channel++)
+        for (var channel = 0; channel < AnalogConfiguration.ChannelCount; channel++)
             if ((mask & (1u << channel)) != 0) channels.Add(channel);
         return [.. channels];
     }

@@ -27,7 +27,7 @@ public sealed class AnalogSequence
         // channels and keeps the caller's order.
         if (options.Channels.Count > 16)
             throw new ArgumentOutOfRangeException(nameof(options), options.Channels.Count,
-                $"A sequence scans at most {16} entries.");
+                "A sequence scans at most 16 entries.");
         // Channel numbers are widened to ulong as given, and the length sent is the lineup length,
         // not a channel mask.
         var channels = new ulong[options.Channels.Count];

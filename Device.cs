@@ -78,12 +78,12 @@ public sealed class Device : IAsyncDisposable
     {
         // A known model probes only its own family, while Unknown probes every family whose client
         // exists.
-        var probeMonolithic = profile.Model is MsxeDeviceModel.Unknown or MsxeDeviceModel.Msxe1701;
+        var probe17xx = profile.Model is MsxeDeviceModel.Unknown or MsxeDeviceModel.Msxe1701;
         var probeTransducer = profile.Model is MsxeDeviceModel.Unknown or MsxeDeviceModel.Msxe3701;
         var probe1516 = profile.Model is MsxeDeviceModel.Unknown or MsxeDeviceModel.Msxe1516;
         var probe3011 = profile.Model is MsxeDeviceModel.Unknown or MsxeDeviceModel.Msxe3011;
 
-        if (_msxe17xx is not null && probeMonolithic)
+        if (_msxe17xx is not null && probe17xx)
         {
             var digital = await ProbeCountAsync(() => _msxe17xx.DigitalIOGetNumberAsync(ct));
             var counters = await ProbeCountAsync(() => _msxe17xx.MFIncCounterGetNumberAsync(ct));

@@ -44,12 +44,12 @@ public sealed class SequenceFrameParser : IFrameParser<AnalogFrame>
         get
         {
             // Device floats always take four bytes; 16-bit samples take two.
-            int samples = _deviceFloat ? WordSize : (_narrowSamples ? NarrowSampleSize : WordSize);
+            int sampleSize = _deviceFloat ? WordSize : (_narrowSamples ? NarrowSampleSize : WordSize);
             // With timestamp, counter and 16-bit samples over 8 channels a frame is 8 + 4 + 16 =
             // 28 bytes.
             return (_withTimestamp ? 8 : 0)
                 + (_withSequenceCounter ? WordSize : 0)
-                + _channelCount * samples;
+                + _channelCount * sampleSize;
         }
     }
 
@@ -65,14 +65,14 @@ public sealed class SequenceFrameParser : IFrameParser<AnalogFrame>
         }
 
         int offset = 0;
-        ulong timestamp = 0;
-        uint nanoseconds = 0;
+        ulong seconds = 0;
+        uint fraction = 0;
         if (_withTimestamp)
         {
-            // The timestamp is two 32-bit words, seconds then nanoseconds, read in machine byte
+            // The timestamp is two 32-bit words, seconds then the fraction, read in machine byte
             // order.
-            timestamp = BitConverter.ToUInt32(buffer.Slice(offset, WordSize));
-            nanoseconds = BitConverter.ToUInt32(buffer.Slice(offset + WordSize, WordSize));
+            seconds = BitConverter.ToUInt32(buffer.Slice(offset, WordSize));
+            fraction = BitConverter.ToUInt32(buffer.Slice(offset + WordSize, WordSize));
             offset += 2 * WordSize;
         }
 
@@ -115,7 +115,7 @@ public sealed class SequenceFrameParser : IFrameParser<AnalogFrame>
 
         // Exactly one of samples and values is set, depending on whether the format uses device
         // floats.
-        frame = new AnalogFrame(timestamp, nanoseconds, 0, sequence, samples, values);
+        frame = new AnalogFrame(seconds, fraction, 0, sequence, samples, values);
         // Consumed always equals FrameSizeBytes, so the caller can advance by it to the next
         // frame.
         consumed = offset;

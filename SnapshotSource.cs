@@ -55,18 +55,18 @@ internal sealed class Msxe1516SnapshotSource : ISnapshotSource
         // unobserved.
         ct.ThrowIfCancellationRequested();
 
-        var complete = false;
+        var aSectionFailed = false;
         DigitalIoSnapshot? digital = null;
         if (allChannels is not null && shortCircuit is not null)
         {
-            var allOk   = Harvest(allChannels,  out var lives);
+            var allOk   = Harvest(allChannels,  out var levels);
             var shortOk = Harvest(shortCircuit, out var shorts);
             // A failed short-circuit read keeps the input word and passes a zero short-circuit
             // mask.
-            if (allOk) digital = new DigitalIoSnapshot(lives, _digitalChannels, shorts);
-            // Despite the name, true here marks a cycle where a digital call faulted; the watchdog
-            // below sets it the same way.
-            complete = !allOk || !shortOk;
+            if (allOk) digital = new DigitalIoSnapshot(levels, _digitalChannels, shorts);
+            // True marks a cycle where a digital call faulted; the watchdog below sets it the same
+            // way.
+            aSectionFailed = !allOk || !shortOk;
         }
 
         WatchdogSnapshot? watchdogField = null;
@@ -77,7 +77,7 @@ internal sealed class Msxe1516SnapshotSource : ISnapshotSource
                     (wd.Status & 1u) != 0,
                     (wd.Status & 2u) != 0);
             else
-                complete = true;
+                aSectionFailed = true;
         }
 
         return SnapshotMapper.FromMsxe17xx(
@@ -86,7 +86,7 @@ internal sealed class Msxe1516SnapshotSource : ISnapshotSource
             null,
             watchdogField,
             AcquisitionSource.SoapPoll,
-            complete);
+            aSectionFailed);
     }
 
     /// <summary>
@@ -180,14 +180,14 @@ internal sealed class Msxe17xxSnapshotSource : ISnapshotSource
         await WhenAllSettledAsync(pending).ConfigureAwait(false);
         ct.ThrowIfCancellationRequested();
 
-        var complete = false;
+        var aSectionFailed = false;
         DigitalIoSnapshot? digital = null;
         if (allChannels is not null && shortCircuit is not null)
         {
-            var allOk   = Harvest(allChannels,  out var lives);
+            var allOk   = Harvest(allChannels,  out var levels);
             var shortOk = Harvest(shortCircuit, out var shorts);
-            if (allOk) digital = new DigitalIoSnapshot(lives, _digitalChannels, shorts);
-            complete = !allOk || !shortOk;
+            if (allOk) digital = new DigitalIoSnapshot(levels, _digitalChannels, shorts);
+            aSectionFailed = !allOk || !shortOk;
         }
 
         CounterSnapshot? counterField = null;
@@ -214,7 +214,7 @@ internal sealed class Msxe17xxSnapshotSource : ISnapshotSource
                     (wd.Status & 1u) != 0,
                     (wd.Status & 2u) != 0);
             else
-                complete = true;
+                aSectionFailed = true;
         }
 
         return SnapshotMapper.FromMsxe17xx(
@@ -223,7 +223,7 @@ internal sealed class Msxe17xxSnapshotSource : ISnapshotSource
             counterField,
             watchdogField,
             AcquisitionSource.SoapPoll,
-            complete);
+            aSectionFailed);
     }
 
     /// <summary>

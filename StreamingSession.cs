@@ -34,7 +34,7 @@ public sealed class StreamingSession : FrameStreamingSession<TransducerFrame>
         var ti = await mx.TransducerGetTypeInformationAsync(0UL, ct).ConfigureAwait(false);
         // Sequencer entries are parked server-side from here until the matching stop.
         await mx.TransducerInitAndStartSequenceAsync(
-            (ulong)ti.SelectionIndex, count, channelList,
+            ti.SelectionIndex, count, channelList,
             10, 0, 0, 0, 0, 0, 0, 0, 0, 0,
             (ulong)(uint)options.DataFormat,
             0, 0, 0, ct).ConfigureAwait(false);
