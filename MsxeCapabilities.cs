@@ -121,7 +121,7 @@ public sealed record MsxeCapabilities(
         TransducerChannels: 0, DigitalIoChannels: 0,
         IncCounterCount: 0, PwmCount: 0,
         HasAnalogInput: true, HasAutoRefresh: true, HasSequence: true, HasInputCalibration: true,
-        AnalogInputChannels: 16);
+        AnalogInputChannels: AnalogConfiguration.ChannelCount);
 
     /// <summary>
     /// All flags are false and all counts zero, including HasSystemTemperature, which every known
