@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 namespace CallaLor.MsxE;
 
 /// <summary>
-/// Digital-IO service (<c>mc.binoptcp/DigitalIO</c>).
+/// Digital-IO service of the MSXE17xx and MSXE1516 SOAP ports.
 /// </summary>
 internal interface IDigitalIoTransport
 {

@@ -5,7 +5,7 @@ using CallaLor.MsxE.Soap;
 namespace CallaLor.MsxE;
 
 /// <summary>
-/// IO-Watchdog service (<c>mc.binoptcp/IOWatchdog</c>).
+/// IO-Watchdog service of the MSXE17xx and MSXE1516 SOAP ports.
 /// </summary>
 internal interface IIoWatchdogTransport
 {

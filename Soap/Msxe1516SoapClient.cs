@@ -4,14 +4,13 @@ using System.ServiceModel.Channels;
 using System.Threading;
 using System.Threading.Tasks;
 using CallaLor.MsxE.Soap.Generated;
-using digitaleIo = CallaLor.MsxE.Soap.Generated;
 
 namespace CallaLor.MsxE.Soap;
 
 /// <summary>
 /// Hand-written façade for the 1516 digital-I/O port: digital in/out channels,
 /// plus the latch / watchdog / event subsystem. The per-RPC surface mirrors
-/// <see cref="Msxe1180SoapClient"/>; each method unwraps the wrapper and
+/// <see cref="Msxe17xxSoapClient"/>; each method unwraps the wrapper and
 /// translates a non-zero <c>iReturnValue</c> into an <see cref="MsxeException"/>
 /// carrying the <c>syserrno</c> error code. The <c>pbMask</c> parameter block is
 /// exposed as a raw <c>byte[]</c>.
@@ -22,7 +21,7 @@ public sealed class Msxe1516SoapClient : IAsyncDisposable, IDigitalIoTransport, 
     /// Set in both constructors and never reassigned, so every call after construction goes through
     /// the same generated port.
     /// </summary>
-    private readonly digitaleIo.MSXE1516PortType _channel;
+    private readonly MSXE1516PortType _channel;
     /// <summary>
     /// Non-null only when this instance created the client itself. An injected channel stays owned
     /// by the caller, and DisposeAsync leaves it open.
@@ -33,7 +32,7 @@ public sealed class Msxe1516SoapClient : IAsyncDisposable, IDigitalIoTransport, 
     /// The caller keeps ownership of this channel. Disposing this client will not close it, because
     /// _owned stays null.
     /// </summary>
-    public Msxe1516SoapClient(digitaleIo.MSXE1516PortType channel)
+    public Msxe1516SoapClient(MSXE1516PortType channel)
     {
         _channel = channel;
     }
@@ -43,7 +42,7 @@ public sealed class Msxe1516SoapClient : IAsyncDisposable, IDigitalIoTransport, 
         // A null options argument falls back to a default MsxeClientOptions, so the binding is
         // always built from some options object.
         var (binding, address) = MsxeChannelFactory.Build(endpoint, options ?? new MsxeClientOptions());
-        var client = new digitaleIo.MSXE1516PortTypeClient(binding, address);
+        var client = new MSXE1516PortTypeClient(binding, address);
         _channel = client;
         // The closer wraps the generated client so DisposeAsync can close the client this
         // constructor opened.

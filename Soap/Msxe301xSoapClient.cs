@@ -23,9 +23,9 @@ public sealed class Msxe301xSoapClient : IAsyncDisposable {
     /// </summary>
     public Msxe301xSoapClient(string endpoint, MsxeClientOptions? options = null) {
         var (binding, endpointAddress) = MsxeChannelFactory.Build(endpoint, options ?? new MsxeClientOptions());
-        var factory = new MSXE301xPortTypeClient(binding, endpointAddress);
-        _channel = factory;
-        _owned = new MsxeCommonSoapClient.ClientCloser(factory);
+        var client = new MSXE301xPortTypeClient(binding, endpointAddress);
+        _channel = client;
+        _owned = new MsxeCommonSoapClient.ClientCloser(client);
     }
 
     public async Task<ulong[]> AnalogInputGetChannelTypeAsync(

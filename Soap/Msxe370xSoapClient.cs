@@ -24,12 +24,12 @@ public sealed class Msxe370xSoapClient : IAsyncDisposable
     public Msxe370xSoapClient(string endpoint, MsxeClientOptions? options = null)
     {
         var (binding, address) = MsxeChannelFactory.Build(endpoint, options ?? new MsxeClientOptions());
-        var c = new MX370xPortTypeClient(binding, address);
-        _channel = c;
+        var client = new MX370xPortTypeClient(binding, address);
+        _channel = client;
         // This client owns the channel it builds, and DisposeAsync closes it through this closer.
         // The closer is not created for an injected channel, so only self-built channels get
         // closed here.
-        _owned = new MsxeCommonSoapClient.ClientCloser(c);
+        _owned = new MsxeCommonSoapClient.ClientCloser(client);
     }
 
     public async Task<ulong[]> TransducerGetAutoRefreshValuesAsync(CancellationToken ct = default)

@@ -25,12 +25,12 @@ public sealed class MsxeCommonSoapClient : IAsyncDisposable
     public MsxeCommonSoapClient(string endpoint, MsxeClientOptions? options = null)
     {
         // Null options fall back to a default MsxeClientOptions instance.
-        var (b, a) = MsxeChannelFactory.Build(endpoint, options ?? new());
-        var c = new MXCommonPortTypeClient(b, a);
-        _channel = c;
+        var (binding, address) = MsxeChannelFactory.Build(endpoint, options ?? new());
+        var client = new MXCommonPortTypeClient(binding, address);
+        _channel = client;
         // The created client is registered for closing, so instances built from an endpoint must
         // be disposed to release the channel.
-        _owned = new ClientCloser(c);
+        _owned = new ClientCloser(client);
     }
     /// <summary>POST GetModuleType. Returns the module type string.</summary>
     public async Task<string> GetModuleTypeAsync(CancellationToken ct = default)
@@ -140,10 +140,8 @@ public sealed class MsxeCommonSoapClient : IAsyncDisposable
     {
         var r = await Call(() => _channel.GetTimeAsync(new GetTimeRequest()) , "GetTime").ConfigureAwait(false);
         MsxeException.ThrowIfError(r.sResponse.iReturnValue, r.sResponse.syserrno, "GetTime");
-        // The high word is widened to 64 bits before shifting; shifting a 32-bit value by 32 would
-        // leave it unchanged in C#. Example: high 0x00000001, low 0x00000002 gives
-        // 0x0000000100000002.
-        return ((ulong)r.ulHighTime << 32) | r.ulLowTime;
+        // Example: high 0x00000001, low 0x00000002 gives 0x0000000100000002.
+        return (r.ulHighTime << 32) | r.ulLowTime;
     }
     /// <summary>POST GetUpTime. Returns the system uptime.</summary>
     public async Task<ulong> GetUpTimeAsync(CancellationToken ct = default)
@@ -177,7 +175,7 @@ public sealed class MsxeCommonSoapClient : IAsyncDisposable
         return new CustomerIdResult(r.bValueArray ?? Array.Empty<byte>(), r.bCryptedValueArray ?? Array.Empty<byte>());
     }
     /// <summary>POST GetAutoConfigurationFile. Returns the auto-configuration file data and its EOF value.</summary>
-    public async Task<(byte[] data, uint eofResidual)> GetAutoConfigurationFileAsync(CancellationToken ct = default)
+    public async Task<(byte[] data, uint eof)> GetAutoConfigurationFileAsync(CancellationToken ct = default)
     {
         var r = await Call(() => _channel.GetAutoConfigurationFileAsync(new GetAutoConfigurationFileRequest()) , "GetAutoConfigurationFile").ConfigureAwait(false);
         MsxeException.ThrowIfError(r.sResponse.iReturnValue, r.sResponse.syserrno, "GetAutoConfigurationFile");
@@ -186,7 +184,7 @@ public sealed class MsxeCommonSoapClient : IAsyncDisposable
         return (r.bArray ?? Array.Empty<byte>(), (uint)r.ulEOF);
     }
     /// <summary>POST GetConfigurationBackupFile. Returns the configuration backup file data and its EOF value.</summary>
-    public async Task<(byte[] data, uint eofResidual)> GetConfigurationBackupFileAsync(CancellationToken ct = default)
+    public async Task<(byte[] data, uint eof)> GetConfigurationBackupFileAsync(CancellationToken ct = default)
     {
         var r = await Call(() => _channel.GetConfigurationBackupFileAsync(new GetConfigurationBackupFileRequest()) , "GetConfigurationBackupFile").ConfigureAwait(false);
         MsxeException.ThrowIfError(r.sResponse.iReturnValue, r.sResponse.syserrno, "GetConfigurationBackupFile");

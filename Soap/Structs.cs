@@ -22,6 +22,6 @@ public readonly record struct MinMaxStatus(uint Flag, uint OverFlow, ulong[] Min
 /// </summary>
 public readonly record struct CalibrationStatus(uint Status, uint DigitalValue);
 
-// _For more details on this, refer to GetTransducerDbEntry_
+// _For more details on this, refer to DataBaseGetTransducerInformationAsync_
 public readonly record struct TransducerDbEntry(string Name, uint Calibrate, uint Type, uint Frequency, uint Impedance,
                                                 double Veff, double Sensitivity, double Range);
